@@ -22,6 +22,7 @@ namespace Anno_2070_World_Editor
             components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Text = "Bild";
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
         }
 
         public Bild()
@@ -45,9 +46,11 @@ namespace Anno_2070_World_Editor
             // mapsize square stays visible.
             this.Height = mapsize + 40;
             this.Width = mapsize + 20;
-            // The drawing is made once on a fresh Graphics and is not redone when the window
+            // The drawing goes to a bitmap shown as the window's background, so it is kept when the window
             // repaints itself.
-            Graphics g = this.CreateGraphics();
+            this.BackgroundImage?.Dispose();
+            this.BackgroundImage = new Bitmap(this.Width, this.Height);
+            Graphics g = Graphics.FromImage(this.BackgroundImage);
             g.Clear(Color.Black);
 
             g.DrawLine(new Pen(Color.Blue, 1), 0, mapsize / 2, mapsize / 2, 0);
@@ -61,8 +64,9 @@ namespace Anno_2070_World_Editor
                 colors[3] = new Pen(Color.LightBlue, 1);
                 colors[4] = new Pen(Color.Red, 1);
                 colors[5] = new Pen(Color.Green, 1);
-                g.DrawString("Nord", new Font("Arial", 12), new SolidBrush(Color.White), 0, 0);
-                g.DrawString("Null Punkt", new Font("Arial", 12), new SolidBrush(Color.White), 0, mapsize - 20);
+                Font font = new Font("Arial", 12);
+                g.DrawString("Nord", font, Brushes.White, 0, 0);
+                g.DrawString("Null Punkt", font, Brushes.White, 0, mapsize - 20);
 
             int hu;
             for (hu = 0; hu < map.GetLength(0); hu++)
@@ -71,12 +75,16 @@ namespace Anno_2070_World_Editor
                     // Example: mapsize 500, y 100, size 50 gives top 350. Column 1 indexes colors,
                     // so it must lie in 0..5.
                     g.DrawRectangle(colors[map[hu,1]], map[hu,2], mapsize - map[hu,3] - map[hu,4], map[hu,4], map[hu,4]);
-                    g.DrawString(map[hu,0].ToString(), new Font("Arial", 12), new SolidBrush(Color.White), map[hu,2], mapsize - map[hu,3] - map[hu,4]);
+                    g.DrawString(map[hu,0].ToString(), font, Brushes.White, map[hu,2], mapsize - map[hu,3] - map[hu,4]);
                 }
             // Markers get the same vertical flip as islands, with size as both the offset and the
             // diameter.
             for (hu = 0; hu < ark.GetLength(0); hu++)
-                    g.FillEllipse(new SolidBrush(Color.Green), ark[hu,0], mapsize - ark[hu,1] - size, size, size);
+                    g.FillEllipse(Brushes.Green, ark[hu,0], mapsize - ark[hu,1] - size, size, size);
+            foreach (Pen pen in colors)
+                pen.Dispose();
+            font.Dispose();
+            g.Dispose();
         }
     }
 }
