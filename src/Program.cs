@@ -36,14 +36,7 @@ namespace Anno_2070_World_Editor
             int[,] map = Table(islands, 5), ark = Table(markers, 2);
             Editor.opened = true;
             Bild bild = new Bild();
-            // The first repaint resizes the window, which wipes the drawing under mono: let the
-            // resize settle, then draw again at the size it has taken.
-            bild.Shown += delegate
-            {
-                bild.repaint(map, ark, head[0], head[1]);
-                Application.DoEvents();
-                bild.repaint(map, ark, head[0], head[1]);
-            };
+            bild.Shown += delegate { bild.repaint(map, ark, head[0], head[1]); };
             return bild;
         }
 
