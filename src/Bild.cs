@@ -68,19 +68,19 @@ namespace Anno_2070_World_Editor
                 g.DrawString("Nord", font, Brushes.White, 0, 0);
                 g.DrawString("Null Punkt", font, Brushes.White, 0, mapsize - 20);
 
-            int hu;
-            for (hu = 0; hu < map.GetLength(0); hu++)
+            int i;
+            for (i = 0; i < map.GetLength(0); i++)
                 {
                     // Screen y grows downward, so rows are flipped: top = mapsize - y - size.
                     // Example: mapsize 500, y 100, size 50 gives top 350. Column 1 indexes colors,
                     // so it must lie in 0..5.
-                    g.DrawRectangle(colors[map[hu,1]], map[hu,2], mapsize - map[hu,3] - map[hu,4], map[hu,4], map[hu,4]);
-                    g.DrawString(map[hu,0].ToString(), font, Brushes.White, map[hu,2], mapsize - map[hu,3] - map[hu,4]);
+                    g.DrawRectangle(colors[map[i,1]], map[i,2], mapsize - map[i,3] - map[i,4], map[i,4], map[i,4]);
+                    g.DrawString(map[i,0].ToString(), font, Brushes.White, map[i,2], mapsize - map[i,3] - map[i,4]);
                 }
             // Markers get the same vertical flip as islands, with size as both the offset and the
             // diameter.
-            for (hu = 0; hu < ark.GetLength(0); hu++)
-                    g.FillEllipse(Brushes.Green, ark[hu,0], mapsize - ark[hu,1] - size, size, size);
+            for (i = 0; i < ark.GetLength(0); i++)
+                    g.FillEllipse(Brushes.Green, ark[i,0], mapsize - ark[i,1] - size, size, size);
             foreach (Pen pen in colors)
                 pen.Dispose();
             font.Dispose();
